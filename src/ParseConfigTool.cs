@@ -83,11 +83,11 @@ namespace EasyAAMVAConfig
         public const string SAVE_HEADER = "ProgConfig";
         public const string SELECTED_FIELDS = "SelectedFields";
         public const string GLOBAL_ELEMENT = "Globals";
-        public const string DUMPENABLED_TAG = "ENABLEDUMP";
-        public const string IDPREFIX_TAG = "PREFIXID";
-        public const string VALIDATE_TAG = "VALIDATE";
-        public const string ERRORBEEP_TAG = "ERRORBEEP";
-        public const string ENABLENONE_TAG = "ENABLENONE";
+        public const string GLB_ENABLEDUMP = "ENABLEDUMP";
+        public const string GLB_PREFIXID = "PREFIXID";
+        public const string GLB_VALIDATE = "VALIDATE";
+        public const string GLB_ERRORBEEP = "ERRORBEEP";
+        public const string GLB_ENABLENONE = "ENABLENONE";
         public const string DELAY = "Delay";
         public const string IDS_FIELD = "Field";
         public const string IDS_FORMAT = "format";

@@ -1610,6 +1610,16 @@ namespace EasyAAMVAConfig
             doc = null;
             wordApp = null;
         }
+
+        private Dictionary<string, Microsoft.Office.Interop.Word.Bookmark> GetDocumentBookmarks(Microsoft.Office.Interop.Word.Document doc)
+        {
+            Dictionary<string, Microsoft.Office.Interop.Word.Bookmark> bookmarks = new Dictionary<string, Microsoft.Office.Interop.Word.Bookmark>();
+            foreach (Microsoft.Office.Interop.Word.Bookmark bookmark in doc.Bookmarks)
+            {
+                bookmarks[bookmark.Name] = bookmark;
+            }
+            return bookmarks;
+        }
         private Microsoft.Office.Interop.Word.Application StartWordApplication()
         {
             return this.StartApplication("WINWORD", "Word.Application") as Microsoft.Office.Interop.Word.Application;
