@@ -619,7 +619,9 @@ namespace EasyAAMVAConfig
             // separator lookups above are skipped.
             lstItems.RemoveAt(indx);
             lst.DataSource = null;
-            lst.DataSource = lstItems;
+            // Bound as a new list: Mono keeps the binding position of the old one, which can now
+            // lie past its end and makes the rebinding throw.
+            lst.DataSource = new ArrayList(lstItems);
             lst.DisplayMember = "DisplayName";
             lst.ValueMember = "ValueName";
             // Keeps the selection at the same position, or on the new last item when the last one
