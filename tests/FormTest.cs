@@ -72,7 +72,12 @@ namespace EasyAAMVAConfig.Tests
 
         internal static string[] Names(ListControl list)
         {
-            return ((System.Collections.IList)list.DataSource ?? new object[0]).Cast<ConfigReader.GenericDataFields>().Select(i => i.DisplayName).ToArray();
+            return Names((System.Collections.IList)list.DataSource ?? new object[0]);
+        }
+
+        internal static string[] Names(System.Collections.IList items)
+        {
+            return items.Cast<ConfigReader.GenericDataFields>().Select(i => i.DisplayName).ToArray();
         }
 
         internal static string TempFile(string contents)
