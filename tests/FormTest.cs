@@ -65,6 +65,37 @@ namespace EasyAAMVAConfig.Tests
             form.btnAdd.PerformClick();
         }
 
+        /// <summary>
+        /// Date of Birth as YYYYMMDD, Family Name, Tab, 250 ms after Comma, dump and validation
+        /// ticked: the layout that JobTests' Command codes.
+        /// </summary>
+        internal void AddCommandLayout()
+        {
+            AddField(4, 2);
+            AddField(1);
+            AddSeparator(0);
+            SetDelay(5, "250");
+            form.cbDumpField.Checked = true;
+            form.cbEnableValidation.Checked = true;
+        }
+
+        /// <summary>
+        /// Clicks Generate Barcode, hands the sheet it opens to onSheet, and returns the sheet's
+        /// footer, or null when no sheet opens.
+        /// </summary>
+        internal string Generate(Action<Form> onSheet = null)
+        {
+            string footer = null;
+            closer.OnWindow = sheet =>
+            {
+                footer = sheet.Controls.Find("txtFooter", true)[0].Text;
+                if (onSheet != null)
+                    onSheet(sheet);
+            };
+            form.cmdGenPDFPrgBarcode.PerformClick();
+            return footer;
+        }
+
         internal ConfigReader.GenericDataFields Item(int index)
         {
             return (ConfigReader.GenericDataFields)form.lstDataFormat.Items[index];

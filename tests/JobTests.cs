@@ -145,14 +145,11 @@ namespace EasyAAMVAConfig.Tests
         [Fact]
         public void Job09_Global_settings_are_kept_and_coded()
         {
-            string footer = null;
-            closer.OnWindow = window => footer = window.Controls.Find("txtFooter", true)[0].Text;
             foreach (CheckBox box in Find<GroupBox>("gbGlobalSettings").Controls)
                 box.Checked = true;
             Assert.Equal("TrueTrueTrueTrueTrue", GlobalSettings.EnableDump + GlobalSettings.PrefixID + GlobalSettings.EnableErrorBeep + GlobalSettings.EnableValidation + GlobalSettings.EnableNone);
             AddField(1);
-            form.cmdGenPDFPrgBarcode.PerformClick();
-            Assert.Equal("Configuration: PLGMNUPFXF02G01G03G05G09G07SFX.", footer);
+            Assert.Equal("Configuration: PLGMNUPFXF02G01G03G05G09G07SFX.", Generate());
         }
 
         [Fact]
@@ -210,16 +207,8 @@ namespace EasyAAMVAConfig.Tests
         [Fact]
         public void Job13_Generate_Barcode_opens_the_sheet_with_the_command()
         {
-            string footer = null;
-            closer.OnWindow = window => footer = window.Controls.Find("txtFooter", true)[0].Text;
-            AddField(4, 2);
-            AddField(1);
-            AddSeparator(0);
-            SetDelay(5, "250");
-            form.cbDumpField.Checked = true;
-            form.cbEnableValidation.Checked = true;
-            form.cmdGenPDFPrgBarcode.PerformClick();
-            Assert.Equal("Configuration: " + Command, footer);
+            AddCommandLayout();
+            Assert.Equal("Configuration: " + Command, Generate());
         }
 
         [Fact]
@@ -228,7 +217,8 @@ namespace EasyAAMVAConfig.Tests
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
             string page = null;
-            closer.OnWindow = sheet =>
+            AddCommandLayout();
+            Generate(sheet =>
             {
                 sheet.Controls.Find("txtHeader", true)[0].Text = "Front desk";
                 Call(sheet, "txtHeader_Validating", sheet, new CancelEventArgs());
@@ -237,14 +227,7 @@ namespace EasyAAMVAConfig.Tests
                 page = File.ReadAllText(temp.BasePath + ".html");
                 // Save... hands the chosen file name on to UpdateHTML.
                 Call(sheet, "UpdateHTML", Path.Combine(folder, "NAME.html"));
-            };
-            AddField(4, 2);
-            AddField(1);
-            AddSeparator(0);
-            SetDelay(5, "250");
-            form.cbDumpField.Checked = true;
-            form.cbEnableValidation.Checked = true;
-            form.cmdGenPDFPrgBarcode.PerformClick();
+            });
 
             Assert.Contains("<CENTER>Front desk</CENTER>", page);
             Assert.Contains("obj.width = obj.width / 3", page);

@@ -9,14 +9,6 @@ namespace EasyAAMVAConfig.Tests
     /// </summary>
     public class RuleTests : FormTest
     {
-        private string Generate()
-        {
-            string footer = null;
-            closer.OnWindow = window => footer = window.Controls.Find("txtFooter", true)[0].Text;
-            form.cmdGenPDFPrgBarcode.PerformClick();
-            return footer;
-        }
-
         [Fact]
         public void The_command_adds_formats_only_where_chosen_and_a_delay_only_when_set()
         {
@@ -69,12 +61,8 @@ namespace EasyAAMVAConfig.Tests
         public void A_saved_layout_loads_back_the_same()
         {
             Find<CheckBox>("chkShowAll").Checked = true;
-            AddField(4, 2);
-            AddSeparator(0);
+            AddCommandLayout();
             AddSeparator(7);
-            SetDelay(5, "250");
-            form.cbDumpField.Checked = true;
-            form.cbEnableValidation.Checked = true;
             string path = TempFile("");
             Reader.saveFormats(form, path, "Comma", "250");
 
@@ -85,7 +73,7 @@ namespace EasyAAMVAConfig.Tests
                 string separator = "", delay = "";
                 Assert.True(reader.loadFormats(loaded, path, ref separator, ref delay));
 
-                Assert.Equal(new[] { "Date of Birth (DBB)", "Tab", "Pipe" }, Names(loaded.lstDataFormat));
+                Assert.Equal(new[] { "Date of Birth (DBB)", "Family Name (DCS)", "Tab", "Pipe" }, Names(loaded.lstDataFormat));
                 Assert.Equal("D03", ((ConfigReader.GenericDataFields)loaded.lstDataFormat.Items[0]).SelectedFormat);
                 Assert.Equal("Comma 250", separator + " " + delay);
                 Assert.Equal(new[] { true, false, false, true, false }, new[] { loaded.cbDumpField.Checked, loaded.cbPrefixDataElement.Checked,
