@@ -1613,6 +1613,9 @@ namespace EasyAAMVAConfig
             wordApp = null;
         }
 
+        /// <summary>
+        /// Returns all the bookmarks of the document, keyed by name.
+        /// </summary>
         private Dictionary<string, Microsoft.Office.Interop.Word.Bookmark> GetDocumentBookmarks(Microsoft.Office.Interop.Word.Document doc)
         {
             Dictionary<string, Microsoft.Office.Interop.Word.Bookmark> bookmarks = new Dictionary<string, Microsoft.Office.Interop.Word.Bookmark>();

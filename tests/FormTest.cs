@@ -31,7 +31,12 @@ namespace EasyAAMVAConfig.Tests
 
         internal ConfigReader Reader
         {
-            get { return (ConfigReader)typeof(frmMain).GetField("objConfigReader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
+            get { return ReaderOf(form); }
+        }
+
+        internal static ConfigReader ReaderOf(frmMain main)
+        {
+            return (ConfigReader)typeof(frmMain).GetField("objConfigReader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
         }
 
         internal T Find<T>(string name) where T : Control

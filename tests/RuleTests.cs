@@ -69,9 +69,8 @@ namespace EasyAAMVAConfig.Tests
             using (frmMain loaded = new frmMain())
             {
                 loaded.Show();
-                ConfigReader reader = (ConfigReader)typeof(frmMain).GetField("objConfigReader", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(loaded);
                 string separator = "", delay = "";
-                Assert.True(reader.loadFormats(loaded, path, ref separator, ref delay));
+                Assert.True(ReaderOf(loaded).loadFormats(loaded, path, ref separator, ref delay));
 
                 Assert.Equal(new[] { "Date of Birth (DBB)", "Family Name (DCS)", "Tab", "Pipe" }, Names(loaded.lstDataFormat));
                 Assert.Equal("D03", ((ConfigReader.GenericDataFields)loaded.lstDataFormat.Items[0]).SelectedFormat);

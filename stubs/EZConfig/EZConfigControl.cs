@@ -46,7 +46,7 @@ namespace HHP.DataCollection.EZConfig
             string piece = RawData.Substring(start, Math.Min(SymbolCapacity, RawData.Length - start));
             BarcodeWriter writer = new BarcodeWriter();
             writer.Format = BarcodeFormat.AZTEC;
-            writer.Options = new EncodingOptions { Width = 200, Height = 200, Margin = 4 };
+            writer.Options = new EncodingOptions { Width = 400, Height = 400, Margin = 4 };
             using (Bitmap symbol = writer.Write(piece))
             {
                 symbol.Save(path, ImageFormat.Png);
