@@ -9,7 +9,7 @@ namespace EasyAAMVAConfig.Tests
     /// <summary>
     /// Closes every modal window that the code under test opens, so that none waits for a user:
     /// a message box is answered with Answer and its text kept in Messages; any other modal
-    /// window is handed to OnWindow, which closes it.
+    /// window is handed to OnWindow, then closed.
     /// </summary>
     internal sealed class ModalCloser : IDisposable
     {
@@ -17,7 +17,7 @@ namespace EasyAAMVAConfig.Tests
         private readonly List<Form> seen = new List<Form>();
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.No;
-        public Action<Form> OnWindow = window => window.Close();
+        public Action<Form> OnWindow = delegate { };
 
         public ModalCloser()
         {

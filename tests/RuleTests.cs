@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,7 +35,7 @@ namespace EasyAAMVAConfig.Tests
                 SetDelay(1, delay);
                 Assert.False((bool)Call(form, "validateDelay"), delay);
             }
-            Assert.All(closer.Messages, message => Assert.Equal("Delay should be a multiple of 5ms and not greater than 5000ms", message));
+            Assert.Equal(Enumerable.Repeat("Delay should be a multiple of 5ms and not greater than 5000ms", 5), closer.Messages);
 
             AddField(1);
             SetDelay(1, "7");
