@@ -235,6 +235,8 @@ namespace EasyAAMVAConfig
 				XmlDocument monikerXmlDoc = new XmlDocument();
 				monikerXmlDoc.Load(strConfigFile);
 
+				// A bound list takes no Clear, so a second call unbinds first.
+				cmbSeparators.DataSource = null;
 				cmbSeparators.Items.Clear();
 
 				//Reference to the Root node
@@ -263,9 +265,9 @@ namespace EasyAAMVAConfig
 					else
 					{
 						// When there is no Seperators element, storeSeperatorField may still be
-						// null here, in which case Clear throws and the catch shows the read
-						// error.
-						storeSeperatorField.Clear();
+						// null here; the combo box then gets only the placeholder.
+						if(storeSeperatorField != null)
+							storeSeperatorField.Clear();
 						cmbSeparators.Items.Clear();
 					}
 				}
@@ -398,13 +400,14 @@ namespace EasyAAMVAConfig
 		//xml file.
 		public void saveFormats(frmMain frmObj, String strFileName,String strSeparator,String strDelay)
 		{
+			XmlTextWriter textWriter = null;
 			try
 			{
 				if(null == frmObj) return;
 				ListBox displayList = (ListBox)frmObj.Controls["lstDataFormat"];
 				if(null == displayList) return;
 				//Use the XmlWriter class
-				XmlTextWriter textWriter = new XmlTextWriter(strFileName,System.Text.Encoding.UTF8); 
+				textWriter = new XmlTextWriter(strFileName,System.Text.Encoding.UTF8); 
 				textWriter.WriteStartDocument(); 
 				//write the root element ProgConfig
 				textWriter.WriteStartElement("ProgConfig");
@@ -453,13 +456,17 @@ namespace EasyAAMVAConfig
 				//Closing Elements
 				textWriter.WriteEndElement();
 				textWriter.WriteEndDocument();
-				// If any write throws, Close is never reached, so the file handle stays open and a
-				// partial file may remain.
+				// If any write throws, a partial file may remain; finally closes its handle.
 				textWriter.Close(); 
 			}
 			catch(Exception)
 			{
 				MessageBox.Show("Unable to save file in the specified format.",Constants.APP_TITLE);
+			}
+			finally
+			{
+				if(textWriter != null)
+					textWriter.Close();
 			}
 			
 		}

@@ -96,7 +96,7 @@ namespace EasyAAMVAConfig
 
 		private void InitializeUI()
 		{
-			this.txtHeader.Text = Constants.APP_TITLE + " Barcode Sheet";
+			this.txtHeader.Text = this.defaultFileName + " Barcode Sheet";
 			this.txtFooter.Text = "Configuration: " + ezc.Tag;
 
             this.udFactor.Value = int.Parse("1");
@@ -336,9 +336,11 @@ namespace EasyAAMVAConfig
 				htmlFilePath = localHTML.Substring(0, localHTML.LastIndexOf('\\') + 1);
 			}
 
+			int scheck = this.ezc.ActiveBarcode;
+			System.IO.StreamWriter sw = null;
 			try
 			{
-				System.IO.StreamWriter sw = new System.IO.StreamWriter(localHTML);
+				sw = new System.IO.StreamWriter(localHTML);
 				sw.WriteLine("<body>");
 				sw.WriteLine("<p><HR>");
 				sw.WriteLine("<CENTER>" + txtHeader.Text + "</CENTER>");
@@ -346,7 +348,6 @@ namespace EasyAAMVAConfig
 				sw.WriteLine("<BR><BR>");
 				sw.WriteLine("<p align=center>");
 
-				int scheck = this.ezc.ActiveBarcode;
 				string altPath = "";
 				int offset = 0;
 				for (int i = 1; i <= this.ezc.NumberOfBarcodes; ++i)
@@ -373,7 +374,6 @@ namespace EasyAAMVAConfig
 							sw.WriteLine("<img id='imgobj" + i + "' src=\"" + pngFile + "\">");
 					}
 				}
-				this.ezc.ActiveBarcode = scheck;
 
 				sw.WriteLine("</p>");
 				sw.WriteLine("<script language='javascript'>");
@@ -406,6 +406,12 @@ namespace EasyAAMVAConfig
 			catch (Exception ex)
 			{
 				MessageBox.Show(ex.Message, Constants.APP_TITLE);
+			}
+			finally
+			{
+				this.ezc.ActiveBarcode = scheck;
+				if (sw != null)
+					sw.Close();
 			}
 		}
 

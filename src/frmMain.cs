@@ -180,6 +180,8 @@ namespace EasyAAMVAConfig
                 lstAvailableFields.SelectedIndexChanged += lstAvailableFields_SelectedIndexChanged;
                 lstAvailableFields.TopIndex = nFields_topIndex;
             }
+            else
+                lstAvailableFields.SelectedIndexChanged += lstAvailableFields_SelectedIndexChanged;
 
             if (lstDataFormat.SelectedIndex > -1)
             {
@@ -987,11 +989,11 @@ namespace EasyAAMVAConfig
                     cbEnableValidation.Checked = false;
                     cbPrefixDataElement.Checked = false;
                     cbEnableNone.Checked = false;
+                    // The separator display flags go back to the default list.
+                    objConfigReader.bLoadAll = false;
+                    objConfigReader.bShowAll = false;
                 }
                 enableButtons();
-                // The separator display flags go back to the default list.
-                objConfigReader.bLoadAll = false;
-                objConfigReader.bShowAll = false;
             }
         }
 
@@ -1143,6 +1145,7 @@ namespace EasyAAMVAConfig
                     // its raw data.
                     FrmPrint frmPrintService = new FrmPrint(ezc, Constants.APP_TITLE);
                     frmPrintService.ShowDialog(this);
+                    frmPrintService.Dispose();
                 }
                 catch (Exception ex)
                 {
