@@ -457,7 +457,6 @@ namespace EasyAAMVAConfig
 				textWriter.WriteEndElement();
 				textWriter.WriteEndDocument();
 				// If any write throws, a partial file may remain; finally closes its handle.
-				textWriter.Close(); 
 			}
 			catch(Exception)
 			{

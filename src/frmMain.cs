@@ -177,11 +177,9 @@ namespace EasyAAMVAConfig
                 // Clears the source selection so the same field is not added twice by a second
                 // click.
                 lstAvailableFields.SelectedIndex = -1;
-                lstAvailableFields.SelectedIndexChanged += lstAvailableFields_SelectedIndexChanged;
                 lstAvailableFields.TopIndex = nFields_topIndex;
             }
-            else
-                lstAvailableFields.SelectedIndexChanged += lstAvailableFields_SelectedIndexChanged;
+            lstAvailableFields.SelectedIndexChanged += lstAvailableFields_SelectedIndexChanged;
 
             if (lstDataFormat.SelectedIndex > -1)
             {

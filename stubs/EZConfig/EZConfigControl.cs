@@ -56,11 +56,8 @@ namespace HHP.DataCollection.EZConfig
 
     public class BCE_AztecParams
     {
-        private readonly int[] values;
-
         public BCE_AztecParams(int value1, int value2, int value3, int value4)
         {
-            values = new int[] { value1, value2, value3, value4 };
         }
     }
 
