@@ -152,7 +152,7 @@ namespace EasyAAMVAConfig
             this.btnPreviewHTML.Size = new System.Drawing.Size(127, 24);
             this.btnPreviewHTML.TabIndex = 16;
             this.btnPreviewHTML.Text = "Preview...";
-            this.btnPreviewHTML.Click += new System.EventHandler(this.button1_Click);
+            this.btnPreviewHTML.Click += new System.EventHandler(this.btnPreviewHTML_Click);
             // 
             // udFactor
             // 
@@ -516,7 +516,7 @@ namespace EasyAAMVAConfig
 		}
 		#endregion
 
-		private void button1_Click(object sender, EventArgs e)
+		private void btnPreviewHTML_Click(object sender, EventArgs e)
 		{
 			try
 			{
