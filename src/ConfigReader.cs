@@ -213,7 +213,6 @@ namespace EasyAAMVAConfig
 		public void addAllSeparators(ComboBox cmbSeparators)
 		{
 
-			String strShowAll = bShowAll.ToString().ToLower();
 			ArrayList allSeperators = new ArrayList();
 
 			try
@@ -503,7 +502,7 @@ namespace EasyAAMVAConfig
 				formatsXmlDoc.Load(strFileName);	
 				monikerXmlDoc.Load(getHomePath()+"Config.xml");	
 				//Reference to the Root node
-				XmlNode monikerRootNode,formatRootNode;
+				XmlNode formatRootNode;
 				formatRootNode = formatsXmlDoc.SelectSingleNode("//ProgConfig");
 				bool bFieldFound=false;
 
@@ -1054,7 +1053,7 @@ namespace EasyAAMVAConfig
 			// Keeps everything up to and including the last backslash, so callers append a bare
 			// file name. For a path like C:\Tools\App.exe the result is C:\Tools\, and
 			// "Config.xml" is appended to that.
-			return strHomePath = strHomePath.Substring(0,strHomePath.LastIndexOf('\\')+1);
+			return strHomePath.Substring(0,strHomePath.LastIndexOf('\\')+1);
 		}
 	}
 }

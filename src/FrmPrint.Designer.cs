@@ -99,7 +99,7 @@ namespace EasyAAMVAConfig
 			this.txtHeader.Text = this.defaultFileName + " Barcode Sheet";
 			this.txtFooter.Text = "Configuration: " + ezc.Tag;
 
-            this.udFactor.Value = int.Parse("1");
+            this.udFactor.Value = 1;
 		}
 
 		/// <summary> 

@@ -1563,7 +1563,7 @@ namespace EasyAAMVAConfig
             try
             {
                 // The help file is looked for in the application's home folder.
-                object fileName = (object)(objConfigReader.getHomePath() + Constants.HELP_DOCUMENT);
+                object fileName = objConfigReader.getHomePath() + Constants.HELP_DOCUMENT;
                 if (System.IO.File.Exists(fileName.ToString()))
                 {
                     OpenDocumentAndGotoBookmark(fileName, "Inserting_Delays");
@@ -1703,7 +1703,6 @@ namespace EasyAAMVAConfig
 
         private void lstDataFormat_DragDrop(object sender, DragEventArgs e)
         {
-            string strDragdropEvent = (String)e.Data.GetData(DataFormats.StringFormat);
             // A drop adds the selected source item to the end of the output list, the same as the
             // Add button.
             Add_field();
