@@ -718,24 +718,24 @@ namespace EasyAAMVAConfig
 		//Use this method to bind any ArrayList specific data to the listbox.
 		//Parameter 1 -> ArrayList type of GenericDataFields loaded from XML File
 		//Parameter 2 -> ListBox object .
-		private void BindFields(ArrayList loadFields,ListBox lstDataFormat)
+		private void BindFields(ArrayList loadFields,ListBox targetList)
 		{
 			try
 			{
-				ArrayList ad = new ArrayList();
+				ArrayList boundItems = new ArrayList();
 				// Only when bShowAll is set are the current DataSource items kept and the new ones
 				// appended after them. Otherwise the list is replaced outright. The cast assumes
 				// the existing DataSource is an ArrayList.
-				if(bShowAll == true && lstDataFormat.Items.Count >0)
+				if(bShowAll == true && targetList.Items.Count >0)
 				{
-					ad.AddRange((ArrayList)lstDataFormat.DataSource);
+					boundItems.AddRange((ArrayList)targetList.DataSource);
 				}
-				ad.AddRange(loadFields);
-				if(ad!=null)
+				boundItems.AddRange(loadFields);
+				if(boundItems!=null)
 				{
-					lstDataFormat.DataSource = ad;
-					lstDataFormat.DisplayMember = "DisplayName";
-					lstDataFormat.ValueMember = "ValueName";
+					targetList.DataSource = boundItems;
+					targetList.DisplayMember = "DisplayName";
+					targetList.ValueMember = "ValueName";
 				}
 			}
 

@@ -336,7 +336,7 @@ namespace EasyAAMVAConfig
 				htmlFilePath = localHTML.Substring(0, localHTML.LastIndexOf('\\') + 1);
 			}
 
-			int scheck = this.ezc.ActiveBarcode;
+			int savedActiveBarcode = this.ezc.ActiveBarcode;
 			System.IO.StreamWriter sw = null;
 			try
 			{
@@ -409,7 +409,7 @@ namespace EasyAAMVAConfig
 			}
 			finally
 			{
-				this.ezc.ActiveBarcode = scheck;
+				this.ezc.ActiveBarcode = savedActiveBarcode;
 				if (sw != null)
 					sw.Close();
 			}

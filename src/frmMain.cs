@@ -529,8 +529,7 @@ namespace EasyAAMVAConfig
 
             try
             {
-                string itemValue1 = "";
-                itemValue1 = lstDataFormat.SelectedValue.ToString();
+                string itemValue = lstDataFormat.SelectedValue.ToString();
                 string configFilename = objConfigReader.getHomePath() + "Config.xml";
 
                 // When the file is missing, the message is shown and Load below throws. The catch
@@ -552,7 +551,7 @@ namespace EasyAAMVAConfig
 
                     // Value names starting with "H" or "F" are data fields and "S" marks
                     // separators. This matches the prefixes UpdateBarcode tests.
-                    if ((itemValue1.StartsWith("H") || itemValue1.StartsWith("F")) && rootNode["Fields"] != null)
+                    if ((itemValue.StartsWith("H") || itemValue.StartsWith("F")) && rootNode["Fields"] != null)
                     {
 
                         XmlNodeList nodesList = rootNode["Fields"].ChildNodes;
@@ -560,7 +559,7 @@ namespace EasyAAMVAConfig
                         {
                             if (nodefound.NodeType != XmlNodeType.Comment)
                             {
-                                if (nodefound.Attributes["value"].Value.ToString() == itemValue1)
+                                if (nodefound.Attributes["value"].Value.ToString() == itemValue)
                                 {
                                     // When the removed field belongs to a different document type,
                                     // the selector switches to that document, so the field shows
@@ -584,14 +583,14 @@ namespace EasyAAMVAConfig
                             }
                         }
                     }
-                    else if (itemValue1.StartsWith("S") && rootNode["Seperators"] != null)
+                    else if (itemValue.StartsWith("S") && rootNode["Seperators"] != null)
                     {
                         XmlNodeList nodesList = rootNode["Seperators"].ChildNodes;
                         foreach (XmlNode nodefound in nodesList)
                         {
                             if (nodefound.NodeType != XmlNodeType.Comment)
                             {
-                                if (nodefound.Attributes["value"].Value.ToString() == itemValue1)
+                                if (nodefound.Attributes["value"].Value.ToString() == itemValue)
                                 {
 
                                     // A separator marked ShowAlways="false" appears only in the
