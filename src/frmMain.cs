@@ -78,7 +78,6 @@ namespace EasyAAMVAConfig
         private void btnAdd_Click(object sender, EventArgs e)
         {
 
-            //Implement Add_fields logic
             Add_field();
             enableButtons();
 
@@ -235,7 +234,6 @@ namespace EasyAAMVAConfig
                         lstDateFormat.SelectedIndexChanged += lstDateFormat_SelectedIndexChanged;
                         lstDataFormat.SelectedIndexChanged += lstDataFormat_SelectedIndexChanged;
 
-                        //Implement dateformatandvalues logic
                         ListBox lstFields = ((ListBox)this.Controls["lstAvailableFields"]);
 
                         ArrayList dateFormatList = new ArrayList();
@@ -336,7 +334,6 @@ namespace EasyAAMVAConfig
                         lstDateFormat.SelectedIndexChanged += lstDateFormat_SelectedIndexChanged;
                         lstDataFormat.SelectedIndexChanged += lstDataFormat_SelectedIndexChanged;
 
-                        //Implement dateformatandvalues logic
                         ListBox lstFields = ((ListBox)this.Controls["lstMultiSeparators"]);
 
                         ArrayList dateFormatList = new ArrayList();
